@@ -23,8 +23,6 @@ namespace Silverlight.Charting.Charts.ViewModels
         private int axisYInterval ;
         private int axisXInterval;
         private DateTimeIntervalType axisXIntervalType;
-
-        private EventHandler<SeriesStartChangedEventArgs> _SeriesChanged;
         #endregion
 
         #region Constructor/Deconstructor
@@ -56,15 +54,7 @@ namespace Silverlight.Charting.Charts.ViewModels
 
         #region Events
 
-        /// <summary>
-        /// Explicit accessors keep the handler in _SeriesChanged so OnSeriesStartChanged can invoke
-        /// it directly.
-        /// </summary>
-        public event EventHandler<SeriesStartChangedEventArgs> SeriesChanged
-        {
-            add { _SeriesChanged = (EventHandler<SeriesStartChangedEventArgs>) Delegate.Combine(_SeriesChanged, value); }
-            remove { _SeriesChanged = (EventHandler<SeriesStartChangedEventArgs>) Delegate.Remove(_SeriesChanged, value); }
-        }
+        public event EventHandler<SeriesStartChangedEventArgs> SeriesChanged;
         #endregion
 
         #region Public Properties
@@ -313,13 +303,13 @@ namespace Silverlight.Charting.Charts.ViewModels
         #region Private Methods
 
         /// <summary>
-        /// The handler is read from the field at call time; with no subscriber nothing is raised.
+        /// The handler is read at call time; with no subscriber nothing is raised.
         /// </summary>
         private void OnSeriesStartChanged(SeriesStartChangedEventArgs args)
         {
-            if (_SeriesChanged != null)
+            if (SeriesChanged != null)
             {
-                _SeriesChanged(this, args);
+                SeriesChanged(this, args);
             }
         }
 
