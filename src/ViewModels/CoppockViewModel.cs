@@ -231,14 +231,14 @@ namespace Silverlight.Charting.Charts.ViewModels
         private int GetAxisYMaximum()
         {
             var maximum = int.MinValue;
-            foreach (var kvp in this.CoppockData.SeriesData)
+            foreach (var item in this.CoppockData.SeriesData)
             {
-                if (!IncludeInSeries(kvp.Date))
+                if (!IncludeInSeries(item.Date))
                     continue;
 
-                if (kvp.Value > maximum)
+                if (item.Value > maximum)
                 {
-                    maximum = kvp.Value;
+                    maximum = item.Value;
                 }
             }
 
@@ -251,14 +251,14 @@ namespace Silverlight.Charting.Charts.ViewModels
         private int GetAxisYMinimum()
         {
             var minimum = Int32.MaxValue;
-            foreach (DataItem kvp in this.CoppockData.SeriesData)
+            foreach (DataItem item in this.CoppockData.SeriesData)
             {
-                if (!IncludeInSeries(kvp.Date))
+                if (!IncludeInSeries(item.Date))
                     continue;
 
-                if (kvp.Value < minimum)
+                if (item.Value < minimum)
                 {
-                    minimum = kvp.Value;
+                    minimum = item.Value;
                 }
             }
 
