@@ -128,21 +128,21 @@ namespace Silverlight.Charting.Charts.ViewModels
 
         public IEnumerable<DataItem> GetSignalItems()
         {
-            var dataItem = CoppockData.SeriesData.First;
+            var node = CoppockData.SeriesData.First;
 
             // Starts true so the first upturn below zero is reported; it is cleared after each
             // signal and only re-armed once a value at or above zero is seen, so a run below zero
             // yields at most one signal. Example with values -124, -121, -112: only -121 is
             // returned.
             var considerIncreaseInValue = true;
-            while(dataItem != null)
+            while(node != null)
             {
-                var item = dataItem.Value;
+                var item = node.Value;
                 // Months at or before SeriesStart are skipped but do not change
                 // considerIncreaseInValue, so the range start decides which upturns are reported.
                 if(!IncludeInSeries(item.Date))
                 {
-                    dataItem = dataItem.Next;
+                    node = node.Next;
                     continue;
                 }
 
@@ -157,7 +157,7 @@ namespace Silverlight.Charting.Charts.ViewModels
                     // The first series item has no predecessor, so int.MaxValue makes the
                     // comparison below false and the first month can never be a signal, even when
                     // it is negative.
-                    var previousValue = (dataItem.Previous == null) ? Int32.MaxValue : dataItem.Previous.Value.Value;
+                    var previousValue = (node.Previous == null) ? Int32.MaxValue : node.Previous.Value.Value;
                     // The predecessor is read from the linked list even when it lies before
                     // SeriesStart, so the first month in range can be a signal if it rose from a
                     // month outside the range.
@@ -168,7 +168,7 @@ namespace Silverlight.Charting.Charts.ViewModels
                     }
                 }
 
-                dataItem = dataItem.Next;
+                node = node.Next;
             }
         }
 
