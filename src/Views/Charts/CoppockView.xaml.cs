@@ -1,4 +1,3 @@
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
@@ -87,17 +86,15 @@ namespace Silverlight.Charting.Charts.Views.Charts
 
         private static TextBlock GetTooltipText(DataItem item)
         {
-            var tooltip = new TextBlock
-                              {
-                                  Inlines =
-                                      {
-                                          new Run { Text = string.Format("Date:  {0}", item.Date.ToShortDateString()) },
-                                          new LineBreak(),
-                                          new Run { Text = string.Format("Value: {0}", item.Value) }
-                                      }
-                              };
-
-            return tooltip;
+            return new TextBlock
+                       {
+                           Inlines =
+                               {
+                                   new Run { Text = string.Format("Date:  {0}", item.Date.ToShortDateString()) },
+                                   new LineBreak(),
+                                   new Run { Text = string.Format("Value: {0}", item.Value) }
+                               }
+                       };
         }
 
         private void SeriesData_Filter(object sender, FilterEventArgs e)
@@ -137,23 +134,22 @@ namespace Silverlight.Charting.Charts.Views.Charts
 
             foreach (var item in ViewModel.GetSignalItems())
             {
-                var itemDate = item.Date;
                 // The marker position comes from the item's index in the filtered view, so Points
                 // must follow the same order and filter; an item outside the current span gives
                 // index -1 and throws.
-                var pointX = CoppockSeries.Points[((IEnumerable)DataView.View).Cast<DataItem>().ToList().IndexOf(item)];
+                var point = CoppockSeries.Points[DataView.View.Cast<DataItem>().ToList().IndexOf(item)];
 
-                var line1 = GetDashedLine(Colors.Gray, pointX.X, ChartAreaCanvas.ActualHeight);
+                var dashedLine = GetDashedLine(Colors.Gray, point.X, ChartAreaCanvas.ActualHeight);
                 // The 8-unit gray dot over the 10-unit black one leaves a one-unit black ring;
                 // only the top dot carries the tooltip.
-                var ellipse0 = GetEllipse(10, Colors.Black, pointX.X, pointX.Y);
-                var ellipse = GetEllipse(8, Colors.DarkGray, pointX.X, pointX.Y);
-                ToolTipService.SetToolTip(ellipse, GetTooltipText(item));
+                var blackEllipse = GetEllipse(10, Colors.Black, point.X, point.Y);
+                var grayEllipse = GetEllipse(8, Colors.DarkGray, point.X, point.Y);
+                ToolTipService.SetToolTip(grayEllipse, GetTooltipText(item));
 
                 // have to add line through the data points in reverse order for the tooltip to work
-                ChartAreaCanvas.Children.Add(line1); // line through data points
-                ChartAreaCanvas.Children.Add(ellipse0); // black data point
-                ChartAreaCanvas.Children.Add(ellipse); // gray data point
+                ChartAreaCanvas.Children.Add(dashedLine); // line through data points
+                ChartAreaCanvas.Children.Add(blackEllipse); // black data point
+                ChartAreaCanvas.Children.Add(grayEllipse); // gray data point
             }
         }
     }
