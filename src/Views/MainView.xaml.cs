@@ -95,14 +95,12 @@ namespace Silverlight.Charting.Charts.Views
 
         private static DoubleAnimation InitialiseDoubleAnimation()
         {
-            var chartOpacityAnimation = new DoubleAnimation()
+            return new DoubleAnimation()
             {
                 From = 0,
                 To = 1,
                 Duration = new Duration(TimeSpan.FromSeconds(1))
             };
-
-            return chartOpacityAnimation;
         }
     }
 }
